@@ -197,10 +197,10 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
         #endregion
 
         private System.ComponentModel.IContainer components = null;
-        private Button m_BackButton;
-        private Button m_NextButton;
-        private Button m_FinishButton;
-        private Button m_HelpButton;
-        private Button m_CancelButton;
+        private System.Windows.Forms.Button m_BackButton;
+        private System.Windows.Forms.Button m_NextButton;
+        private System.Windows.Forms.Button m_FinishButton;
+        private System.Windows.Forms.Button m_HelpButton;
+        private System.Windows.Forms.Button m_CancelButton;
     }
 }

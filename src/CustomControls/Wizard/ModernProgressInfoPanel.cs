@@ -282,9 +282,9 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
         }
         #endregion
         private FlowLayoutPanel m_ProgressFlowLayoutPanel;
-        private Label label2;
-        private Label label3;
-        private Label label4;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
         private FlowLayoutPanel m_TitleLayoutPanel;
 
         #endregion
