@@ -143,9 +143,9 @@ namespace Intuit.FenriVex.UI.CustomControls
             if (overrideNegativeSign)
             {
                 // clone the number format. const enumeration identifying
-                // NumberFormatInfo currency position should be 1.
+                // NumberFormatInfo currency negative pattern 0 is ($n), in parentheses.
                 NumberFormatInfo nfi = Thread.CurrentThread.CurrentCulture.NumberFormat.Clone() as NumberFormatInfo;
-                nfi.CurrencyNegativePattern = 1;
+                nfi.CurrencyNegativePattern = 0;
                 currencyString = currencyValue.ToString("C", nfi);
             }
             else
