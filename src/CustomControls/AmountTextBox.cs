@@ -119,9 +119,8 @@ namespace Intuit.FenriVex.UI.CustomControls
         // Checking for alphabetical characters in the textbox and flashing error message
         Operations.Manager.WARNING_MSG(Resources.AMOUNT_INVALIDCHARACTER);
 
-        //reset focus 
-        this.Focus();
-        this.Focus();
+        //reset focus once the focus change that raised Leave is done
+        BeginInvoke(new System.Func<bool>(this.Focus));
 
         m_RecurringFocusFlag = true;
 
@@ -140,18 +139,16 @@ namespace Intuit.FenriVex.UI.CustomControls
       {
         Operations.Manager.WARNING_MSG(Resources.AMOUNT_INVALIDDECIMAL_DIGITS);
 
-        //reset focus 
-        this.Focus();
-        this.Focus();
+        //reset focus once the focus change that raised Leave is done
+        BeginInvoke(new System.Func<bool>(this.Focus));
       }
       else if (amt > MAX_AMOUNT) // exceeds max
       {
         msg = Resources.AMOUNT_EXCEEDSMAX;
-        Operations.Manager.WARNING_MSG(msg);
+        Operations.Manager.WARNING_MSG(msg, txt, -MAX_AMOUNT, MAX_AMOUNT);
 
-        //reset focus 
-        this.Focus();
-        this.Focus();
+        //reset focus once the focus change that raised Leave is done
+        BeginInvoke(new System.Func<bool>(this.Focus));
       }
       else
       {
