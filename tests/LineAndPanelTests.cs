@@ -76,5 +76,21 @@ namespace Intuit.FenriVex.UI.CustomControls.Tests
                 Assert.NotEqual(Color.Red.ToArgb(), bitmap.GetPixel(50, 30).ToArgb());
             }
         }
+
+        [Fact]
+        public void RoundEdgePanelFillsInTheApplicationBackgroundColourUnlessSet()
+        {
+            RoundEdgePanel panel = new RoundEdgePanel();
+            panel.Size = new Size(60, 40);
+            Host(panel);
+            Assert.Equal(Color.White.ToArgb(), panel.PanelFillColor.ToArgb());
+
+            panel.PanelFillColor = Color.Green;
+            using (Bitmap bitmap = Draw(panel))
+            {
+                Assert.Equal(Color.Green.ToArgb(), bitmap.GetPixel(30, 20).ToArgb());
+                Assert.NotEqual(Color.Green.ToArgb(), bitmap.GetPixel(0, 0).ToArgb());
+            }
+        }
     }
 }

@@ -92,6 +92,6 @@ namespace Intuit.FenriVex.UI.CustomControls
         /// <summary>
         /// The default fill is the application background colour from resources.
         /// </summary>
-        private Brush m_fillColor = new SolidBrush(DrawingUtil.GetColor(Properties.Resources.APPLICATION_BACKGROUND_COLOR));
+        private Brush m_fillColor = new SolidBrush(Color.FromName(Properties.Resources.APPLICATION_BACKGROUND_COLOR));
     }
 }
