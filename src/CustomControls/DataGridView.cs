@@ -51,6 +51,9 @@ namespace Intuit.FenriVex.UI.CustomControls
         /// <param name="e">Event argument.</param>
         private void UpdateColumnToolTip_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
+            // The header text becomes the tool tip while it is wider than its column.
+            Size headerTextSize = TextRenderer.MeasureText(e.Column.HeaderText, e.Column.HeaderCell.InheritedStyle.Font);
+            e.Column.ToolTipText = (headerTextSize.Width > e.Column.Width) ? e.Column.HeaderText : "";
         }
 
         /// <summary>
@@ -137,8 +140,10 @@ namespace Intuit.FenriVex.UI.CustomControls
                 // sized by the grid are skipped, as are hidden ones.
                 if (col.Visible && (DataGridViewAutoSizeColumnMode.None == col.InheritedAutoSizeMode))
                 {
-                    // AllCells scans every row, so the cost grows with the row count.
-                    col.Width = col.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true);
+                    // AllCells scans every row, so the cost grows with the row count. The grid
+                    // sizes the column as GetPreferredWidth(AllCells, true) gives, which Mono
+                    // leaves unmeasured.
+                    AutoResizeColumn(iColumns, DataGridViewAutoSizeColumnMode.AllCells);
                 }
             }
 
