@@ -332,6 +332,25 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
         {
         }
 
+        /// <summary>
+        /// The validation the wizard asks for before it moves on: runs Step_Validating, and when a
+        /// field is invalid shows its response and gives it the focus. ContainerControl.Validate
+        /// does not call Step_Validating, and under Mono validates nothing.
+        /// </summary>
+        /// <returns>True if every field and the child controls are valid</returns>
+        public new bool Validate(bool checkAutoValidate)
+        {
+            string response;
+            Control invalidControl;
+            if (!Step_Validating(out response, out invalidControl))
+            {
+                Operations.Manager.WARNING_MSG(response);
+                invalidControl.Focus();
+                return false;
+            }
+            return base.Validate(checkAutoValidate);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
