@@ -23,11 +23,23 @@ namespace Intuit.FenriVex.UI.CustomControls.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Gives the focus back to the amount box, then leaves it again without typing.</summary>
+        private void LeaveAgain()
+        {
+            m_Amount.Focus();
+            Application.DoEvents();
+            m_Other.Focus();
+            Application.DoEvents();
+        }
+
         [Fact]
         public void AValidAmountIsReformattedOnLeaving()
         {
+            int changes = 0;
+            m_Amount.TextChanged += (s, e) => changes++;
             TypeAndLeave("$1234.5");
             Assert.Equal("1,234.50", m_Amount.Text);
+            Assert.Equal(2, changes);
             TypeAndLeave("-7");
             Assert.Equal("(7.00)", m_Amount.Text);
             Assert.Empty(Manager.Messages);
@@ -43,6 +55,10 @@ namespace Intuit.FenriVex.UI.CustomControls.Tests
             Assert.Equal(new[] { "WARNING: " + ResourceProxy.Instance.GetString(resource) }, Manager.Messages);
             Assert.Equal(typed, m_Amount.Text);
             Assert.True(m_Amount.Focused);
+
+            LeaveAgain();
+            Assert.Equal(2, Manager.Messages.Count);
+            Assert.Equal(typed, m_Amount.Text);
         }
 
         [Fact]
@@ -51,6 +67,10 @@ namespace Intuit.FenriVex.UI.CustomControls.Tests
             TypeAndLeave("99999999999999");
             Assert.Equal(new[] { "WARNING: 99999999999999 is out of range. Value must be greater than or equal to -9999999999999.99 and less thanor equal to 9999999999999.99" }, Manager.Messages);
             Assert.True(m_Amount.Focused);
+
+            LeaveAgain();
+            Assert.Equal(2, Manager.Messages.Count);
+            Assert.Equal("99999999999999", m_Amount.Text);
         }
 
         [Fact]

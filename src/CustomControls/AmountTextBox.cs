@@ -69,6 +69,7 @@ namespace Intuit.FenriVex.UI.CustomControls
       {
         m_RecurringFocusFlag = false;
       }
+      base.OnTextChanged(e);
     }
 
     #region Overridden Methods
@@ -112,8 +113,8 @@ namespace Intuit.FenriVex.UI.CustomControls
         return;
       }
 
-      // A failed parse warns and keeps focus here. The flag is set again, so leaving a second time
-      // without typing goes through the silent reformat above.
+      // A failed parse warns and keeps focus here. The flag stays cleared, so leaving a second time
+      // without typing warns again.
       if (!modified)
       {
         // Checking for alphabetical characters in the textbox and flashing error message
@@ -121,8 +122,6 @@ namespace Intuit.FenriVex.UI.CustomControls
 
         //reset focus once the focus change that raised Leave is done
         BeginInvoke(new System.Func<bool>(this.Focus));
-
-        m_RecurringFocusFlag = true;
 
         base.OnLeave(e);
         return;
@@ -154,11 +153,11 @@ namespace Intuit.FenriVex.UI.CustomControls
       {
         //2-place formatting
         this.Text = Util.Double2CurrencyString(amt, false, true);
+
+        // Only an accepted amount is reformatted silently the next time; a rejected one warns again.
+        m_RecurringFocusFlag = true;
       }
 
-      // Also reached after the decimal and range warnings, so a rejected value that is left
-      // unedited is reformatted silently the next time.
-      m_RecurringFocusFlag = true;
       base.OnLeave(e);
 
       #endregion
