@@ -31,8 +31,13 @@ namespace Intuit.FenriVex.UI.CustomControls.Tests
             Assert.Equal(new Point(100, 2), line.End);
 
             line.LineColor = Color.Blue;
+            Form.BackColor = Color.Yellow;
             using (Bitmap bitmap = Draw(line))
+            {
                 Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(50, 2).ToArgb());
+                // Beside the line the parent shows through.
+                Assert.Equal(Color.Yellow.ToArgb(), bitmap.GetPixel(50, 0).ToArgb());
+            }
 
             line.LineOrientation = Line.LineOrientations.VERTICAL;
             Assert.Equal(new Size(4, 100), line.Size);

@@ -43,7 +43,7 @@ namespace Intuit.FenriVex.UI.CustomControls
             // stay at (0,0).
             InitializeComponent();
 
-            BackColor = Color.Red;
+            BackColor = Color.Transparent;
             base.AutoSize = false;
         }
         #endregion
@@ -335,6 +335,10 @@ namespace Intuit.FenriVex.UI.CustomControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                m_Pen.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -93,6 +93,7 @@ namespace Intuit.FenriVex.UI.CustomControls
       set
       {
         roundedBorderColor = value;
+        m_BorderColorPen.Dispose();
         m_BorderColorPen = new Pen(roundedBorderColor);
       }
     }
@@ -106,6 +107,10 @@ namespace Intuit.FenriVex.UI.CustomControls
       if (disposing && (components != null))
       {
         components.Dispose();
+      }
+      if (disposing)
+      {
+        m_BorderColorPen.Dispose();
       }
       base.Dispose(disposing);
     }

@@ -37,6 +37,7 @@ namespace Intuit.FenriVex.UI.CustomControls
             set
             {
                 // There is no Invalidate here, so the new colour shows at the next repaint.
+                m_fillColor.Dispose();
                 m_fillColor = new SolidBrush(value);
             }
         }
@@ -64,6 +65,10 @@ namespace Intuit.FenriVex.UI.CustomControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                m_fillColor.Dispose();
             }
             base.Dispose(disposing);
         }
