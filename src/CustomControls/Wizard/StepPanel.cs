@@ -202,7 +202,7 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
 
         // This is used by the Next button to determine if it can
         // be enabled if all required fields are filled up.
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool RequiredFieldsSet
         {
             get { return requiredFieldsSet; }

@@ -198,9 +198,15 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                     throw new ArgumentException(
                         "Navigation Panel provided is not part of Wizard Controls Collection");
 
-                // Dump the old content
+                // Dump the old content; the same panel assigned again stays in Controls
                 if (m_NavigationPanel != null)
-                    Controls.Remove(m_NavigationPanel);
+                {
+                    CurrentStepChanged -= m_NavigationPanel.HostWizardModified;
+                    StepAdded          -= m_NavigationPanel.HostWizardModified;
+                    StepRemoved        -= m_NavigationPanel.HostWizardModified;
+                    if (m_NavigationPanel != value)
+                        Controls.Remove(m_NavigationPanel);
+                }
 
                 m_NavigationPanel = value;
                 if (m_NavigationPanel != null)
@@ -229,9 +235,15 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                     throw new ArgumentException(
                         "Informantion Panel provided is not part of Wizard Controls Collection");
 
-                // Dump the old content
+                // Dump the old content; the same panel assigned again stays in Controls
                 if (m_InformationPanel != null)
-                    Controls.Remove(m_InformationPanel);
+                {
+                    CurrentStepChanged -= m_InformationPanel.HostWizardModified;
+                    StepAdded          -= m_InformationPanel.HostWizardModified;
+                    StepRemoved        -= m_InformationPanel.HostWizardModified;
+                    if (m_InformationPanel != value)
+                        Controls.Remove(m_InformationPanel);
+                }
 
                 m_InformationPanel = value;
 
@@ -476,7 +488,6 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                 EndStep.NextStep = stepToAdd;
                 stepToAdd.PreviousStep = EndStep;
             }
-            stepToAdd.StepNameChanged += OnCurrentStepChanged;
             // The step is told it was added only after its links are in place.
             stepToAdd.OnAddedToWizard(this, EventArgs.Empty);
             OnStepAdded(this, EventArgs.Empty);
@@ -499,6 +510,7 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                 stepToInsert.NextStep.PreviousStep = stepToInsert;
             stepToInsert.PreviousStep.NextStep = stepToInsert;
 
+            stepToInsert.OnAddedToWizard(this, EventArgs.Empty);
             OnStepAdded(this, EventArgs.Empty);
         }
 
