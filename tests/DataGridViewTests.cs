@@ -61,7 +61,7 @@ namespace Intuit.FenriVex.UI.CustomControls.Tests
             int total = m_Grid.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width);
             Assert.Equal(m_Grid.ClientSize.Width, total);
             Assert.True(m_Grid.Columns[0].Width >= contentWidth);
-            Assert.Equal(DataGridViewAutoSizeColumnMode.None, m_Grid.Columns[0].AutoSizeMode);
+            Assert.Equal(DataGridViewAutoSizeColumnMode.None, m_Grid.Columns[1].AutoSizeMode);
 
             m_Grid.Columns[0].Width = 20;
             m_Grid.Columns[1].Width = 20;

@@ -54,7 +54,7 @@ namespace Intuit.FenriVex.UI.CustomControls.Tests
             m_Wizard.InfoPanelDocking = DockStyle.Bottom;
             Assert.Equal(FlowDirection.LeftToRight, flow.FlowDirection);
             Assert.Equal(DockStyle.Left, banner.Dock);
-            Assert.Equal(new[] { "YOUR PROGRESS", ">", "One", ">", "Two", ">", "Three" }, Texts(flow));
+            Assert.Equal(new[] { "YOUR PROGRESS", "One", ">", "Two", ">", "Three" }, Texts(flow));
 
             Assert.Throws<ArgumentException>(() => m_Wizard.InfoPanelDocking = DockStyle.Fill);
         }

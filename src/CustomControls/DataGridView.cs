@@ -187,9 +187,9 @@ namespace Intuit.FenriVex.UI.CustomControls
                     DataGridViewColumn col = autoSizabledColumns[i];
                     int oldWidth = col.Width;
 
-                    // Picks the first non-frozen candidate in column order. Frozen columns are
+                    // Picks the last non-frozen candidate in column order. Frozen columns are
                     // never chosen.
-                    if ((null == lastColumn) && !col.Frozen)
+                    if (!col.Frozen)
                     {
                         lastColumn = col;
                     }

@@ -57,6 +57,11 @@ namespace Intuit.FenriVex.UI.CustomControls
     /// </summary>
     private Periods.ReportingPeriodType m_DefaultValue = Periods.ReportingPeriodType.ReportingPeriodType_DUMMY;
 
+    /// <summary>
+    /// The parent whose Paint event is hooked, so that it can be unhooked when the parent changes.
+    /// </summary>
+    private Control m_PaintedParent;
+
     #region Constructors
     /// <summary>
     /// Construct the period reporting window control.
@@ -148,12 +153,17 @@ namespace Intuit.FenriVex.UI.CustomControls
 
     #region Event Handlers
     /// <summary>
-    /// Hooks the paint event of the new parent.
+    /// Unhooks the paint event of the old parent and hooks that of the new one.
     /// </summary>
     /// <param name="sender">Sender</param>
     /// <param name="e">Event arguments</param>
     private void PeriodComboBox_ParentChanged(object sender, EventArgs e)
     {
+      if (m_PaintedParent != null)
+      {
+        m_PaintedParent.Paint -= new PaintEventHandler(this.Parent_Paint);
+      }
+      m_PaintedParent = Parent;
       if (Parent != null)
       {
         // The list is filled from the parent's Paint event, so it stays empty until the parent is

@@ -72,7 +72,7 @@ namespace Intuit.FenriVex.UI.CustomControls
             {
                 try
                 {
-                    string fontName = m_ResourceManager.GetString("APPLICATION_FONT_NAME", CultureInfo.InvariantCulture);
+                    string fontName = m_ResourceManager.GetString("APPLICATION_FONT_NAME");
                     // Size and charset are parsed with the invariant culture, so resource text
                     // such as "8.25" becomes 8.25f under every locale. A missing entry converts to
                     // 0, and a zero-size Font throws, which lands in the catch.

@@ -174,7 +174,7 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                 {
                     // add step seperator unless we on the first step for definantly positive
                     // and almost certain negative occurances.
-                    if (m_FlowLayoutPanel.Controls.Count != 0 && !string.IsNullOrEmpty(StepSeperator))
+                    if (stepPanel1 != this.Wizard.FirstStep && !string.IsNullOrEmpty(StepSeperator))
                     {
                         Label txtStepSeperator = new Label();
                         txtStepSeperator.Text = StepSeperator;

@@ -90,7 +90,9 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                 // lays out once at ResumeLayout. Without a Wizard the current contents, including
                 // the labels added by InitializeComponent, stay as they are.
                 m_ProgressFlowLayoutPanel.SuspendLayout();
-                this.m_ProgressFlowLayoutPanel.Controls.Clear();
+                // Disposing an entry of the last refresh also removes it from the panel.
+                while (this.m_ProgressFlowLayoutPanel.Controls.Count > 0)
+                    this.m_ProgressFlowLayoutPanel.Controls[0].Dispose();
 
                 StepPanel firstStep = this.Wizard.FirstStep;
                 // The first step is hidden unless the header is shown in the initial screen
