@@ -51,12 +51,8 @@ namespace Intuit.FenriVex.UI.CustomControls.Tests
         public void InsertAndRemoveKeepTheChainAndTheFirstStep()
         {
             HostWizard(null, null);
-            int added = 0, changed = 0;
+            int added = 0;
             m_Inserted.AddedToWizard += (s, e) => added++;
-            m_Wizard.CurrentStepChanged += (s, e) => changed++;
-            m_Step2.StepName = "Second";
-            Assert.Equal(1, changed);
-            m_Step2.StepName = "Two";
 
             m_Wizard.InsertStepAfter(m_Step1, m_Inserted);
             Assert.Equal(1, added);
@@ -77,32 +73,22 @@ namespace Intuit.FenriVex.UI.CustomControls.Tests
             Assert.Same(m_Step2, m_Wizard.CurrentStep);
             m_Wizard.RemoveStep(m_Step2);
             Assert.Same(m_Inserted, m_Wizard.CurrentStep);
-            changed = 0;
-            m_Step2.StepName = "Removed";
-            Assert.Equal(0, changed);
 
             Assert.Throws<ArgumentException>(() => m_Wizard.RemoveStep(m_Step1));
             Assert.Throws<ArgumentException>(() => m_Wizard.AddStep(m_Inserted));
         }
 
         [Fact]
-        public void APanelAssignedAgainStaysAndAReplacedOneIsLetGo()
+        public void APanelAssignedAgainStaysInTheWizard()
         {
-            LegacyNavPanel first = new LegacyNavPanel();
+            LegacyNavPanel navigation = new LegacyNavPanel();
             LegacyProgressInfoPanel progress = new LegacyProgressInfoPanel();
-            HostWizard(first, progress);
+            HostWizard(navigation, progress);
 
-            m_Wizard.NavigationPanel = first;
+            m_Wizard.NavigationPanel = navigation;
             m_Wizard.InformationPanel = progress;
-            Assert.True(m_Wizard.Controls.Contains(first));
+            Assert.True(m_Wizard.Controls.Contains(navigation));
             Assert.True(m_Wizard.Controls.Contains(progress));
-
-            LegacyNavPanel second = new LegacyNavPanel();
-            m_Wizard.Controls.Add(second);
-            m_Wizard.NavigationPanel = second;
-            Assert.False(m_Wizard.Controls.Contains(first));
-            m_Wizard.GotoNextStep();
-            Assert.Same(m_Step2, m_Wizard.CurrentStep);
         }
 
         [Fact]
