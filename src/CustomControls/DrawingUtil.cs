@@ -103,25 +103,25 @@ namespace Intuit.FenriVex.UI.CustomControls
         {
             try
             {
-                GraphicsPath m_roundedRectangle = new GraphicsPath();
+                GraphicsPath roundedRectangle = new GraphicsPath();
                 // Corner radius. Each arc is drawn in a 13 by 13 box.
                 float roundedEdge = 6.5F;
 
                 // The outline is traced clockwise from the top edge: each straight side, then the
                 // corner arc that follows it.
-                m_roundedRectangle.AddLine(rect.Location.X + roundedEdge, rect.Location.Y, rect.Location.X + rect.Size.Width - (roundedEdge * 2), rect.Location.Y);
-                m_roundedRectangle.AddArc(rect.Location.X + rect.Size.Width - (roundedEdge * 2), rect.Location.Y, roundedEdge * 2, roundedEdge * 2, 270, 90);
-                m_roundedRectangle.AddLine(rect.Location.X + rect.Size.Width, rect.Location.Y + roundedEdge, rect.Location.X + rect.Size.Width, rect.Location.Y + rect.Size.Height - (roundedEdge * 2));
-                m_roundedRectangle.AddArc(rect.Location.X + rect.Size.Width - (roundedEdge * 2), rect.Location.Y + rect.Size.Height - (roundedEdge * 2), roundedEdge * 2, roundedEdge * 2, 0, 90);
-                m_roundedRectangle.AddLine(rect.Location.X + rect.Size.Width - (roundedEdge * 2), rect.Location.Y + rect.Size.Height, rect.Location.X + roundedEdge, rect.Location.Y + rect.Size.Height);
-                m_roundedRectangle.AddArc(rect.Location.X, rect.Location.Y + rect.Size.Height - (roundedEdge * 2), roundedEdge * 2, roundedEdge * 2, 90, 90);
-                m_roundedRectangle.AddLine(rect.Location.X, rect.Location.Y + rect.Size.Height - (roundedEdge * 2), rect.Location.X, rect.Location.Y + roundedEdge);
-                m_roundedRectangle.AddArc(rect.Location.X, rect.Location.Y, roundedEdge * 2, roundedEdge * 2, 180, 90);
-                m_roundedRectangle.CloseFigure();
+                roundedRectangle.AddLine(rect.Location.X + roundedEdge, rect.Location.Y, rect.Location.X + rect.Size.Width - (roundedEdge * 2), rect.Location.Y);
+                roundedRectangle.AddArc(rect.Location.X + rect.Size.Width - (roundedEdge * 2), rect.Location.Y, roundedEdge * 2, roundedEdge * 2, 270, 90);
+                roundedRectangle.AddLine(rect.Location.X + rect.Size.Width, rect.Location.Y + roundedEdge, rect.Location.X + rect.Size.Width, rect.Location.Y + rect.Size.Height - (roundedEdge * 2));
+                roundedRectangle.AddArc(rect.Location.X + rect.Size.Width - (roundedEdge * 2), rect.Location.Y + rect.Size.Height - (roundedEdge * 2), roundedEdge * 2, roundedEdge * 2, 0, 90);
+                roundedRectangle.AddLine(rect.Location.X + rect.Size.Width - (roundedEdge * 2), rect.Location.Y + rect.Size.Height, rect.Location.X + roundedEdge, rect.Location.Y + rect.Size.Height);
+                roundedRectangle.AddArc(rect.Location.X, rect.Location.Y + rect.Size.Height - (roundedEdge * 2), roundedEdge * 2, roundedEdge * 2, 90, 90);
+                roundedRectangle.AddLine(rect.Location.X, rect.Location.Y + rect.Size.Height - (roundedEdge * 2), rect.Location.X, rect.Location.Y + roundedEdge);
+                roundedRectangle.AddArc(rect.Location.X, rect.Location.Y, roundedEdge * 2, roundedEdge * 2, 180, 90);
+                roundedRectangle.CloseFigure();
 
-                g.FillPath(fillColor, m_roundedRectangle);
+                g.FillPath(fillColor, roundedRectangle);
 
-                m_roundedRectangle.Dispose();
+                roundedRectangle.Dispose();
             }
             catch
             {

@@ -158,7 +158,7 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                 // invalid, C valid, only A can be a link.
                 bool canNavigateForward = true;
                 // iterate through each panel.
-                StepPanel stepPanel1 = this.Wizard.FirstStep;
+                StepPanel stepPanel = this.Wizard.FirstStep;
 
                 // add the label that lets users know this panel is relating to progress.
                 // in a separate block of code for a reason - this is so we can see when we
@@ -170,11 +170,11 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                 txtYourProgress.Font = new Font(txtYourProgress.Font, FontStyle.Bold);
                 m_FlowLayoutPanel.Controls.Add(txtYourProgress);
 
-                while (stepPanel1 != null)
+                while (stepPanel != null)
                 {
                     // add step seperator unless we on the first step for definantly positive
                     // and almost certain negative occurances.
-                    if (stepPanel1 != this.Wizard.FirstStep && !string.IsNullOrEmpty(StepSeperator))
+                    if (stepPanel != this.Wizard.FirstStep && !string.IsNullOrEmpty(StepSeperator))
                     {
                         Label txtStepSeperator = new Label();
                         txtStepSeperator.Text = StepSeperator;
@@ -182,17 +182,17 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                     }
 
                     // Enable check for the lable..
-                    canNavigateForward = canNavigateForward && stepPanel1.Valid;
+                    canNavigateForward = canNavigateForward && stepPanel.Valid;
 
                     Control newControl = null;
                     // there are two states for each reference. One is Hyperlink (can
                     // navigate to the step) the other is Label (can not navigate to the
                     // step).
-                    if (canNavigateForward && stepPanel1 != Wizard.CurrentStep)
+                    if (canNavigateForward && stepPanel != Wizard.CurrentStep)
                     {
                         LinkLabel newLink;
                         newControl = newLink = new LinkLabel();
-                        newLink.Text = stepPanel1.StepName;
+                        newLink.Text = stepPanel.StepName;
                         // Hook the event to perform the navigation.
                         newLink.Click += new EventHandler(StepLabelClicked);
                     }
@@ -200,12 +200,12 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                     {
                         Label newLabel;
                         newControl = newLabel = new Label();
-                        newLabel.Text = stepPanel1.StepName;
+                        newLabel.Text = stepPanel.StepName;
                         // The 20 left margin indents plain step labels.
                         newLabel.Margin = new Padding(20, 5, 5, 5);
                         newLabel.AutoSize = true;
                         // set the bold style for the current selected step.
-                        if (stepPanel1 == Wizard.CurrentStep)
+                        if (stepPanel == Wizard.CurrentStep)
                         {
                             newLabel.Font = new Font(newLabel.Font, FontStyle.Bold);
                             selectedItem = newLabel;
@@ -214,7 +214,7 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                     // add the label to the flow panel.
                     m_FlowLayoutPanel.Controls.Add(newControl);
                     // get the next step in the wizard so we can conitue to loop.
-                    stepPanel1 = stepPanel1.NextStep;
+                    stepPanel = stepPanel.NextStep;
                 }
 
                 // The first layout pass must finish so VerticalScroll.Visible reflects the new

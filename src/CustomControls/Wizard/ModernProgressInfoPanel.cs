@@ -94,18 +94,18 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                 while (this.m_ProgressFlowLayoutPanel.Controls.Count > 0)
                     this.m_ProgressFlowLayoutPanel.Controls[0].Dispose();
 
-                StepPanel firstStep = this.Wizard.FirstStep;
+                StepPanel step = this.Wizard.FirstStep;
                 // The first step is hidden unless the header is shown in the initial screen
                 if (this.ShowHeaderInInitialScreen == false)
                 {
-                    if (null != firstStep)
+                    if (null != step)
                     {
-                        firstStep = firstStep.NextStep;
+                        step = step.NextStep;
                     }
                 }
                 // Walks the NextStep chain until it reaches null. The chain must end, because the
                 // loop has no other exit.
-                while ((null != firstStep))
+                while ((null != step))
                 {
                     // The count check keeps a separator off the first entry. With steps A, B and C
                     // and separator ">", the panel holds: image, A, >, image, B, >, image, C.
@@ -120,13 +120,13 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                     // Every step icon is a fixed 21 by 21 pixel box.
                     newImage.Size = new Size(21, 21);
                     Label newLabel = new Label();
-                    newLabel.Text = firstStep.StepName;
+                    newLabel.Text = step.StepName;
                     newLabel.AutoSize = true;
                     newLabel.TextAlign = ContentAlignment.MiddleLeft;
 
                     // This is a reference comparison. Only the exact current step object is drawn
                     // bold with the current icon; all other steps are greyed.
-                    if (firstStep != this.Wizard.CurrentStep)
+                    if (step != this.Wizard.CurrentStep)
                     {
                         newLabel.ForeColor = SystemColors.GrayText;
                         if (DisabledImageIndex == ModernProgressInfoPanel.PROGRESS_INFO_INDEX)
@@ -150,7 +150,7 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
 
                     this.m_ProgressFlowLayoutPanel.Controls.Add(newLabel);
 
-                    firstStep = firstStep.NextStep;
+                    step = step.NextStep;
 
                 }
 
