@@ -23,7 +23,7 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
         /// <summary>
         /// Starts at PROGRESS_INFO_INDEX.
         /// </summary>
-        int disabledImageIndex = 1;
+        int disabledImageIndex = PROGRESS_INFO_INDEX;
         private bool showHeaderInInitialScreen;
         private System.ComponentModel.IContainer components = null;
 

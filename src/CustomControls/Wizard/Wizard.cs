@@ -592,11 +592,9 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
             // Names are matched with culture-sensitive, case-sensitive string.CompareTo. If names
             // repeat, the first match in chain order wins.
             StepPanel panel = FirstStep;
-            int StepNumber = 1;
             while ((panel != null) && (panel.StepName.CompareTo(sStepName) != 0))
             {
                 panel = panel.NextStep;
-                StepNumber++;
             }
 
             if (panel == null)
